@@ -1,0 +1,35 @@
+using System;
+using System.Reflection;
+
+namespace LitJson
+{
+    internal enum Condition
+    {
+        InArray = 0,
+        InObject = 1,
+        NotAProperty = 2,
+        Property = 3,
+        Value = 4,
+    }
+
+    /// <summary>
+    /// Untyped internal counterpart of the public generic delegate, taking object.
+    /// </summary>
+    internal delegate void ExporterFunc(object obj, JsonWriter writer);
+    public delegate void ExporterFunc<T>(T obj, JsonWriter writer);
+
+    internal delegate object ImporterFunc(object input);
+    public delegate TValue ImporterFunc<TJson, TValue>(TJson input);
+
+    /// <summary>
+    /// IsField tells whether Info holds a field or a property, since both share MemberInfo.
+    /// </summary>
+    internal struct PropertyMetadata
+    {
+        public MemberInfo Info;
+        public bool IsField;
+        public Type Type;
+    }
+
+    public delegate IJsonWrapper WrapperFactory();
+}
