@@ -1,7 +1,4 @@
 using UnityEngine;
-using UnityEngine.SocialPlatforms.Impl;
-using UnityEngine.SocialPlatforms;
-using GooglePlayGames;
 
 public partial class Customization : MonoBehaviour 
 {	

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Text;
-using UnityEngine.UI;
 
 public partial class MainScript : MonoBehaviour {
 

@@ -4,9 +4,7 @@ using System.Collections;
 using System.Security.Cryptography;
 using System.Text;
 using System;
-using DG;
 using DG.Tweening;
-using UnityEngine.SocialPlatforms;
 
 public partial class MainScript : MonoBehaviour {
 

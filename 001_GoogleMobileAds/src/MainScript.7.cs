@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using UnityEngine.UI;
 using DG.Tweening;
 
 public partial class MainScript : MonoBehaviour

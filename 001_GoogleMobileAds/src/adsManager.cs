@@ -4,7 +4,6 @@ using UnityEngine;
 using GoogleMobileAds.Api;
 
 using LitJson;
-using BestHTTP;
 public class adsManager : MonoBehaviour {
 	public MainScript ms;
 

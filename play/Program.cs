@@ -1,0 +1,163 @@
+// The start: does what Unity's player would. Starts the game-server stand-in, builds the scene, runs frames
+// at 60 per game second and reads typed commands from standard input, one a line (see README.md).
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+public static class Program
+{
+	public static int Main()
+	{
+		var server = new GameServer.GameServer();
+		server.Start();
+		var host = new Host(server.Url);
+		string line;
+		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
+		{
+			string answer = host.Run(line);
+			if (answer.Length > 0) Console.WriteLine(answer);
+		}
+		PlayerPrefs.Flush();
+		server.Stop();
+		return 0;
+	}
+}
+
+/// <summary>Builds the scene and carries out the typed commands; the tests drive the game through it too.</summary>
+public class Host
+{
+	readonly string serverUrl;
+
+	public Host(string serverUrl)
+	{
+		this.serverUrl = serverUrl;
+		Engine.LevelLoader = level => Load();
+		Load();
+	}
+
+	void Load()
+	{
+		Engine.Reset();
+		PlayerPrefs.Reload();
+		Scene.Build(serverUrl);
+		Engine.Step();
+	}
+
+	/// <summary>Runs frames for that much game time (unscaled, as the device's clock runs).</summary>
+	public void Wait(float seconds)
+	{
+		for (float t = 0; t < seconds - 1e-4f && !Engine.QuitRequested; t += Engine.FrameTime) Engine.Step();
+	}
+
+	public static GameObject Find(string name)
+	{
+		GameObject g = GameObject.Find(name);
+		if (g != null) return g;
+		foreach (GameObject o in Engine.AllObjects) if (o.name == name) return o;
+		return null;
+	}
+
+	/// <summary>Carries out one command line and returns what it prints.</summary>
+	public string Run(string line)
+	{
+		string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+		if (w.Length == 0 || w[0].StartsWith("#")) return "";
+		try
+		{
+			switch (w[0])
+			{
+				case "tap": return Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null);
+				case "key":
+					Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), w[1]));
+					Engine.Step();
+					return "";
+				case "wait": Wait(float.Parse(w[1], CultureInfo.InvariantCulture)); return "";
+				case "hit": Engine.Collide(Need(w[1]), Need(w[2])); Engine.Step(); return "";
+				case "enter": Engine.Trigger(Need(w[1]), Need(w[2])); Engine.Step(); return "";
+				case "leave": Engine.Leave(Need(w[1]), Need(w[2])); Engine.Step(); return "";
+				case "show": return Show(Need(w[1]));
+				case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
+				case "quit": Application.Quit(); return "";
+			}
+			return "unknown command: " + w[0];
+		}
+		catch (Exception e)
+		{
+			if (e is TargetInvocationException) e = e.InnerException;
+			return "error: " + e.Message;
+		}
+	}
+
+	static GameObject Need(string name)
+	{
+		GameObject g = Find(name);
+		if (g == null) throw new ArgumentException("no object named " + name);
+		return g;
+	}
+
+	/// <summary>A button press: calls the public method on the object's scripts, then runs one frame.</summary>
+	string Tap(string objectName, string method, string arg)
+	{
+		GameObject g = Need(objectName);
+		bool found = false;
+		foreach (MonoBehaviour b in Scripts(g))
+		{
+			MethodInfo m = b.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance)
+				.FirstOrDefault(x => x.Name == method && x.GetParameters().Length == (arg == null ? 0 : 1));
+			if (m == null) continue;
+			found = true;
+			object[] args = arg == null ? null : new[] { Convert(arg, m.GetParameters()[0].ParameterType) };
+			object result = m.Invoke(b, args);
+			if (result is System.Collections.IEnumerator) b.StartCoroutine((System.Collections.IEnumerator)result);
+			break;
+		}
+		if (!found) return "no public " + method + " on " + objectName;
+		Engine.Step();
+		return "";
+	}
+
+	static object Convert(string arg, Type type)
+	{
+		if (type == typeof(int)) return int.Parse(arg, CultureInfo.InvariantCulture);
+		if (type == typeof(float)) return float.Parse(arg, CultureInfo.InvariantCulture);
+		if (type == typeof(GameObject)) return Need(arg);
+		return arg;
+	}
+
+	static MonoBehaviour[] Scripts(GameObject g)
+	{
+		return Engine.AllScripts.Where(b => b.gameObject == g).ToArray();
+	}
+
+	/// <summary>The object's active state, position, and its label text or sprite name.</summary>
+	public static string Show(GameObject g)
+	{
+		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position;
+		UILabel label = g.GetComponent<UILabel>();
+		if (label != null && !string.IsNullOrEmpty(label.text)) s += " text \"" + label.text + "\"";
+		UISprite sprite = g.GetComponent<UISprite>();
+		if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) s += " sprite " + sprite.spriteName;
+		foreach (MonoBehaviour b in Scripts(g))
+		{
+			if (b is CarController2D)
+			{
+				var c = (CarController2D)b;
+				s += string.Format(CultureInfo.InvariantCulture, " hor {0} canJump {1} canJump2 {2} ground {3}/{4}",
+					c.hor, c.canJump, c.canJump2, c.ontekeryerdemi, c.arkatekeryerdemi);
+			}
+		}
+		return s;
+	}
+
+	static string Pref(string key)
+	{
+		if (!PlayerPrefs.HasKey(key)) return "(none)";
+		string s = PlayerPrefs.GetString(key, null);
+		if (s != null) return s;
+		float f = PlayerPrefs.GetFloat(key, float.NaN);
+		return float.IsNaN(f) ? PlayerPrefs.GetInt(key).ToString() : f.ToString(CultureInfo.InvariantCulture);
+	}
+}

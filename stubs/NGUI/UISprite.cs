@@ -1,0 +1,6 @@
+// Stand-in for NGUI's UISprite: a widget that holds the name of the atlas sprite it shows. There is no
+// atlas; nothing is drawn.
+public class UISprite : UIWidget
+{
+	public string spriteName;
+}
