@@ -12,7 +12,9 @@ public static class Program
 	public static int Main()
 	{
 		var server = new GameServer.GameServer();
-		server.Start();
+		// GAME_SERVER_PORT fixes the stand-in's port on 127.0.0.1, so other devices can reach it.
+		server.Start(int.Parse(Environment.GetEnvironmentVariable("GAME_SERVER_PORT") ?? "0"));
+		Console.WriteLine("game server at " + server.Url);
 		var host = new Host(server.Url);
 		string line;
 		while (!Engine.QuitRequested && (line = Console.ReadLine()) != null)
@@ -135,7 +137,8 @@ public class Host
 	/// <summary>The object's active state, position, and its label text or sprite name.</summary>
 	public static string Show(GameObject g)
 	{
-		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position;
+		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position
+			+ " alpha " + g.GetComponent<UIWidget>().alpha.ToString(CultureInfo.InvariantCulture);
 		UILabel label = g.GetComponent<UILabel>();
 		if (label != null && !string.IsNullOrEmpty(label.text)) s += " text \"" + label.text + "\"";
 		UISprite sprite = g.GetComponent<UISprite>();

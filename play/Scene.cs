@@ -26,7 +26,8 @@ public static class Scene
 		"MultiEndGamePanel/EndMultiLeftRank_mp", "MultiEndGamePanel/EndMultiLeftRank_mpS",
 		"MultiEndGamePanel/EndMultiRightRank_mp", "MultiEndGamePanel/EndMultiRightRank_mpS",
 		"MultiplayerPanel", "LeaderBoardFull", "RematchRequestPanel", "ServerErrorOccurred", "networkErrorPanel",
-		"firstnetworkErrorPanel", "joinRoomPanel", "startingMultiplayerMatch", "areyousureexit",
+		"firstnetworkErrorPanel", "joinRoomPanel/OnlineCountLabel_mp", "startingMultiplayerMatch", "areyousureexit",
+		"LeaderBoardFull/LeaderBoardFullMyRank", "LeaderBoardFull/LeaderBoardFullMyNick", "LeaderBoardFull/LeaderBoardFullMyScore",
 		"quitPanel/quittimercounter", "chooseTournamentPanel", "goldSprite",
 		"ControlButtonsPanel/onePlayer_oneButtonMode", "ControlButtonsPanel/onePlayer_twoButtonsMode",
 		"ControlButtonsPanel/twoPlayers_oneButtonMode", "ControlButtonsPanel/twoPlayers_TwoButtonsMode",
@@ -42,6 +43,19 @@ public static class Scene
 		"BlueKaleOutPoint", "RedKaleOutPoint", "BallOutPoint", "BallSaverLeft", "BallSaverRight", "BallSaverTop",
 		"BluePota/areaEffectorLeft", "BluePota/BlueonlyPota_", "BluePota/BlueonlyPota_outparts_",
 		"RedPota/areaEffectorRight", "RedPota/RedonlyPota_", "RedPota/RedonlyPota_outparts_",
+	};
+
+	/// <summary>Panels and control sets that the code fades in: they start faded out.</summary>
+	static readonly string[] fadedOut =
+	{
+		"AutPanel", "BlueCustomizePanel", "EndGamePanel", "GoalPanel", "InGamePanel", "LeaderBoardFull", "MatchSettingsPanel",
+		"MultiEndGamePanel", "MultiplayerPanel", "RedCustomizePanel", "RematchRequestPanel", "ServerErrorOccurred", "SettingsPanel",
+		"areyousureexit", "chooseTournamentPanel", "clickGoldPanel", "countrypickPanel", "cpuvscpuModeButtons", "dailyRewPanel",
+		"firstRegisterScreenPanel", "firstnetworkErrorPanel", "fixturPanel", "insuffGoldinFormPanel", "insuffPanel", "joinRoomPanel",
+		"multiplayer_BlueoneButtonMode", "multiplayer_BluetwoButtonsMode", "multiplayer_RedoneButtonMode", "multiplayer_RedtwoButtonsMode",
+		"needAmateurPanel", "needSeniorPanel", "networkErrorPanel", "onePlayer_oneButtonMode", "onePlayer_twoButtonsMode",
+		"penaltyMode_oneButtonMode", "quitPanel", "startingMultiplayerMatch", "tournamentSurePanel", "twoPlayers_TwoButtonsMode",
+		"twoPlayers_oneButtonMode", "youcantrestartPanel",
 	};
 
 	/// <summary>Tags the customization looks for: the drivers' hair, shirt and shoes.</summary>
@@ -102,6 +116,11 @@ public static class Scene
 			GameObject parent = root;
 			foreach (string part in path.Split('/')) parent = Named(part, parent);
 		}
+		for (int i = 1; i <= 10; i++)
+		{
+			Named("LeaderBoardFullNick_" + i, Named("LeaderBoardFull", root));
+			Named("LeaderBoardFullScore_" + i, Named("LeaderBoardFull", root));
+		}
 		foreach (string side in new[] { "red", "blue" })
 		{
 			for (int n = 1; n <= 2; n++)
@@ -134,6 +153,10 @@ public static class Scene
 		var api = Named("Online", root).AddComponent<ApiClass_>();
 		api.serverUrl = serverUrl;
 		Named("Everyplay", root).AddComponent<EveryplayRecButtons>();
+		Named("BluePota", root).AddComponent<goalTrigger>().zoneFunction = "redGoal_InFunction";
+		Named("RedPota", root).AddComponent<goalTrigger>().zoneFunction = "blueGoal_InFunction";
+		Named("BlueOut", root).AddComponent<goalTrigger>().zoneFunction = "blueAut_InFunction";
+		Named("RedOut", root).AddComponent<goalTrigger>().zoneFunction = "redAut_InFunction";
 		Named("areaEffectorLeft", root).AddComponent<areaEffector>();
 		Named("areaEffectorRight", root).AddComponent<areaEffector>();
 
@@ -168,6 +191,7 @@ public static class Scene
 		{
 			if (script.GetType().Assembly == typeof(MainScript).Assembly) Fill(script, script.gameObject);
 		}
+		foreach (string name in fadedOut) Named(name, root).GetComponent<UIWidget>().alpha = 0;
 		root.SetActive(true);
 	}
 
@@ -189,8 +213,9 @@ public static class Scene
 	static GameObject PowerUp(string name)
 	{
 		GameObject g = Make(name, prefabs);
-		var taken = g.AddComponent<powerUps_Taken>();
-		taken.thisPowerUp = name;
+		string colour = name.StartsWith("YELLOW") ? "yellow" : name.StartsWith("GREEN") ? "green" : "red";
+		Make(colour + "PowerUp", g);
+		g.AddComponent<powerUps_Taken>().thisPowerUp = colour;
 		return g;
 	}
 

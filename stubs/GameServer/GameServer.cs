@@ -4,8 +4,8 @@
 // online client, ApiClass_, makes. Every answer is a JSON object with "status": "ok" or "error" (the
 // convention of the game's other server answers); an "error" answer carries "error" with the reason.
 // The host starts it (Start) and gives its address (Url) to ApiClass_.serverUrl. Nothing is written
-// to disk: a new server knows only its resident players, the other players of the game, who are
-// the opponents a lone device meets (the game drives an online opponent with its CPU).
+// to disk: a new server knows no one. The other players who registered (other devices) are the
+// opponents a player meets; the game drives an online opponent's car with its CPU.
 //
 // Requests (query values URL-escaped):
 //   register?id=&nick=                 log the device's player in, or register a new one
@@ -40,7 +40,6 @@ namespace GameServer
 			public int Id;
 			public string Nickname;
 			public int Points;
-			public bool Resident;
 			public DateTime LastSeen;
 			public int Matches;
 		}
@@ -70,19 +69,8 @@ namespace GameServer
 
 		public string Url { get; private set; }
 
-		public GameServer()
-		{
-			// The players already on the server. Their points change with the matches they play.
-			string[] names = { "Mert", "Elif", "Can", "Zeynep", "Emre", "Ayse", "Burak", "Deniz" };
-			int[] points = { 1150, 1100, 1075, 1025, 1000, 975, 950, 900 };
-			for (int i = 0; i < names.Length; i++)
-			{
-				players.Add(new Player { Id = nextPlayerId++, Nickname = names[i], Points = points[i], Resident = true });
-			}
-		}
-
-		/// <summary>Listens on a free loopback port; Url is then "http://127.0.0.1:PORT/".</summary>
-		public void Start()
+		/// <summary>Listens on that loopback port, or on a free one for 0; Url is then "http://127.0.0.1:PORT/".</summary>
+		public void Start(int fixedPort = 0)
 		{
 			if (listener != null)
 			{
@@ -91,7 +79,7 @@ namespace GameServer
 			Exception last = null;
 			for (int attempt = 0; attempt < 5 && listener == null; attempt++)
 			{
-				int port = FreePort();
+				int port = fixedPort != 0 ? fixedPort : FreePort();
 				var l = new HttpListener();
 				l.Prefixes.Add("http://127.0.0.1:" + port + "/");
 				try
@@ -229,7 +217,7 @@ namespace GameServer
 				switch (path)
 				{
 					case "status": return new { status = "ok", id = me.Id.ToString(), nickname = me.Nickname, points = me.Points, rank = RankOf(me) };
-					case "online": return new { status = "ok", count = players.Count(p => p.Resident || p.LastSeen >= now.AddHours(-1)) };
+					case "online": return new { status = "ok", count = players.Count(p => p.LastSeen >= now.AddHours(-1)) };
 					case "opponents": return Opponents(me, now);
 					case "leaderboard": return Leaderboard(me, Get(q, "count"));
 					case "match/start": return StartMatch(me, Get(q, "opponent"), Get(q, "room"));
@@ -286,7 +274,7 @@ namespace GameServer
 			// A device keeps the id it was given; an id this server does not know (a new device, or
 			// a server started anew) gets a new player.
 			Player me = FindPlayer(Get(q, "id"));
-			if (me == null || me.Resident)
+			if (me == null)
 			{
 				me = new Player { Id = nextPlayerId++, Points = StartPoints };
 				players.Add(me);
@@ -306,7 +294,7 @@ namespace GameServer
 		object Opponents(Player me, DateTime now)
 		{
 			var list = players
-				.Where(p => p != me && (p.Resident || p.LastSeen >= now.AddHours(-1)))
+				.Where(p => p != me && (p.LastSeen >= now.AddHours(-1)))
 				.OrderBy(p => Math.Abs(p.Points - me.Points)).ThenBy(p => p.Id)
 				.Take(MaxOpponents)
 				.Select(Entry)
