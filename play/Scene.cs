@@ -16,7 +16,7 @@ public static class Scene
 		"PluginDeposu", "Online", "Everyplay", "Main", "musicByComposer", "lastHitLogObj",
 		"SettingsPanel/musicToggleSprite", "SettingsPanel/effectsToggleSprite", "SettingsPanel/replaysToggleSprite",
 		"SettingsPanel/twoButtonsToggleSprite", "SettingsPanel/endlessToggleSprite", "everyPlayOpenButton",
-		"InGamePanel/resumeButton", "InGamePanel/menuButton", "InGamePanel/rematchButton", "InGamePanel/replayButton",
+		"InGamePanel/resumeButton", "InGamePanel/menuButton", "InGamePanel/rematchButton", "replayButton",
 		"GoalPanel/goalSprite", "AutPanel/autSprite",
 		"EndGamePanel/RedWins", "EndGamePanel/BlueWins", "EndGamePanel/menuButtonEndGame", "EndGamePanel/rematchButtonEndGame",
 		"EndGamePanel/fbShareButtonEndGame", "EndGamePanel/LeftLastStatusEndMatch", "EndGamePanel/RightLastStatusEndMatch",
@@ -85,8 +85,7 @@ public static class Scene
 		{ "carSpawnPoints", 6 }, { "weatherSourceObjs", 4 }, { "arrowIcons", 4 }, { "inProgressTournament", 4 },
 		{ "cflag_rows", 4 }, { "dummiesForMPEnd", 4 }, { "skyObjs", 3 }, { "startDummyPositions", 8 }, { "bulutObjs", 9 },
 		{ "last20Frame", 50 }, { "yellowFrames", 4 }, { "greenFrames", 4 }, { "redFrames", 4 }, { "goldBarLabels", 6 },
-		{ "formalarLockStatusBluePivot", 40 }, { "formalarLockStatusBlueGuard", 40 }, { "formalarLockStatusRedPivot", 40 },
-		{ "formalarLockStatusRedGuard", 40 }, { "formaFiyatListesiGold", 40 }, { "formaFiyatListesiGoldint", 40 },
+		{ "formaFiyatListesiGold", 40 }, { "formaFiyatListesiGoldint", 40 },
 		{ "tenrenkleri", 40 }, { "sacrenkleri", 40 }, { "PlayernormalVector3", 40 }, { "PlayerbigVector3", 40 },
 		{ "PlayersmallVector3", 40 }, { "hairs", 6 }, { "hairs_outlines", 6 }, { "shirts", 6 }, { "shirts_outlines", 6 },
 		{ "shoes", 6 }, { "carCrashSounds", 3 },
@@ -141,6 +140,7 @@ public static class Scene
 		var main = Named("MainObj", root).AddComponent<MainScript>();
 		var custom = Named("MainObj", root).AddComponent<Customization>();
 		var menu = Named("MainMenuButtonsPanel", root).AddComponent<MainMenuScript>();
+		menu.dailyRewardGold = 100;
 		Named("ControlButtonsPanel", root).AddComponent<PlayerButtonControls>();
 		Named("effectSource", root).AddComponent<effectController>();
 		Named("effectSourceBall", root).AddComponent<effectControllerBall>();
@@ -165,6 +165,8 @@ public static class Scene
 		main._timeScale = 1;
 		main.countriesIOC.AddRange(new[] { "TUR", "GER", "ESP", "ITA", "FRA", "ENG", "BRA", "ARG", "POR", "NED", "BEL", "USA", "MEX", "JPN", "KOR", "RUS" });
 		main.countries.AddRange(main.countriesIOC);
+		// The flag buttons of the country picker; pickCountry gets the pressed one, named by its code.
+		foreach (string code in main.countriesIOC) Named(code, Named("countrypickPanel", root));
 		main.carSpawnPoints = new Vector3[6];
 		for (int i = 0; i < 6; i++) main.carSpawnPoints[i] = new Vector3(12, -3, 0);
 		BuildArenas(main);
@@ -179,6 +181,11 @@ public static class Scene
 			custom.formaFiyatListesiGold[i] = custom.formaFiyatListesiGoldint[i].ToString();
 		}
 		custom.dummyCarListMain = main.stockRedCars;
+		// As the first launch writes them: kit 0 open, the others locked until bought.
+		foreach (FieldInfo f in typeof(Customization).GetFields())
+		{
+			if (f.Name.StartsWith("formalarLockStatus")) f.SetValue(custom, Blank(Kits, i => i > 0));
+		}
 		custom.tenrenkleri = new Color[Kits];
 		custom.sacrenkleri = new Color[Kits];
 		for (int i = 0; i < Kits; i++) custom.tenrenkleri[i] = custom.sacrenkleri[i] = new Color(i / (float)Kits, 0.5f, 0.5f, 1);

@@ -88,4 +88,16 @@ public class CarTests
 			Assert.True(play.Car(2).transform.position.x > x + 1);
 		}
 	}
+
+	[Fact]
+	public void InOneButtonModeTheKickButtonJumps()
+	{
+		using (var play = MatchTests.OnePlayerMatch("tap MainObj settingsMenuIn", "tap MainObj twoButtonsToggleFunction", "tap MainObj settingsMenuOut"))
+		{
+			Assert.True(play.M.oneButtonMode);
+			play.Run("hit RaceCar_2 Ground", "tap ControlButtonsPanel oneplayer_onebuttonmodeKickHold");
+			Assert.True(play.Car(2).GetComponent<Rigidbody2D>().velocity.y > 0);
+			Assert.False(play.Car(2).canJump);
+		}
+	}
 }

@@ -48,6 +48,22 @@ public class OnlineTests
 	}
 
 	[Fact]
+	public void TheOnlinePlayerDrivesTheirSidesCarWhileAGoalCanBeScored()
+	{
+		using (var play = InRoom1())
+		{
+			play.Run("hit RaceCar_2 Ground");
+			float x = play.Car(2).transform.position.x;
+			play.Run("tap ControlButtonsPanel multiplayerRed_twobuttonsmode2KickHold", "wait 0.5");
+			Assert.True(play.Car(2).transform.position.x > x + 1);
+			play.Run("tap ControlButtonsPanel multiplayerRed_twobuttonsmode2KickRelease", "enter Top1 BluePota", "wait 0.1");
+			Assert.False(play.M.canGoal);
+			play.Run("tap ControlButtonsPanel multiplayerRed_twobuttonsmode1KickHold", "wait 0.5");
+			Assert.Equal(0, play.Car(2).hor);
+		}
+	}
+
+	[Fact]
 	public void QuittingAnOnlineMatchCostsThePoints()
 	{
 		using (var play = InRoom1())

@@ -24,4 +24,47 @@ public partial class Customization : MonoBehaviour {
 			blueguard_Counterform.GetComponent<UILabel>().text = (sira+1).ToString()+" / " + customizeRange.ToString();
 		}
 	}
+
+	/// <summary>
+	/// The red counterpart of BuyFormbluepivot: buys the red pivot kit browsed under "sira_redpivot2"
+	/// with gold and unlocks it, or opens the not-enough-gold notice.
+	/// </summary>
+	public void BuyFormredpivot() {
+		if (PlayerPrefs.GetInt("currentGold_") >= formaFiyatListesiGoldint[PlayerPrefs.GetInt("sira_redpivot2")]) {
+			print("buy with gold");
+			GameObject.Find("effectSource").gameObject.GetComponent<effectController>().coin_spending();
+			PlayerPrefs.SetInt("currentGold_", PlayerPrefs.GetInt("currentGold_") - formaFiyatListesiGoldint[PlayerPrefs.GetInt("sira_redpivot2")]);
+			for (int i = 0; i < goldBarLabels.Length; i++) {
+				goldBarLabels[i].GetComponent<UILabel>().text = PlayerPrefs.GetInt("currentGold_").ToString();
+			}
+			PlayerPrefs.SetInt("sira_redpivot", PlayerPrefs.GetInt("sira_redpivot2"));
+			redpivot_StatusBuy();
+			BUYCURRENTFORMbluepivot.SetActive(false);
+			BUYCURRENTFORMblueguard.SetActive(false);
+			BUYCURRENTFORMredpivot.SetActive(false);
+			BUYCURRENTFORMredguard.SetActive(false);
+			_1playerStartButton.SetActive(currentStartStatus == "1");
+			_2playersStartButton.SetActive(currentStartStatus != "1");
+		} else {
+			print("no money");
+			GameObject.Find("MainObj").gameObject.GetComponent<MainScript>().insuffGold_formOpen();
+		}
+	}
+
+	/// <summary>
+	/// Unlocks the kit at the saved red pivot index for all four slots, as bluepivot_StatusBuy does.
+	/// </summary>
+	void redpivot_StatusBuy() {
+		int sira = PlayerPrefs.GetInt("sira_redpivot");
+		if (sira >= 0 && sira <= 39) {
+			PlayerPrefs.SetInt("formalarLockStatusBluePivot" + sira, 0);
+			formalarLockStatusBluePivot[sira] = false;
+			PlayerPrefs.SetInt("formalarLockStatusBlueGuard" + sira, 0);
+			formalarLockStatusBlueGuard[sira] = false;
+			PlayerPrefs.SetInt("formalarLockStatusRedPivot" + sira, 0);
+			formalarLockStatusRedPivot[sira] = false;
+			PlayerPrefs.SetInt("formalarLockStatusRedGuard" + sira, 0);
+			formalarLockStatusRedGuard[sira] = false;
+		}
+	}
 }

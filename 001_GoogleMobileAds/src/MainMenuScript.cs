@@ -23,6 +23,7 @@ public class MainMenuScript : MonoBehaviour {
 	public GameObject tournamentPanel;
 	public GameObject Canvas;
 	public GameObject dailyrewLabelAmounthtext1,dailyrewLabelAmounthtext2;
+	public int dailyRewardGold;
 
 	public MainScript m;
 	
@@ -83,6 +84,13 @@ public class MainMenuScript : MonoBehaviour {
 		yield return new WaitForSeconds(0.25f);
 		
 		GameObject.Find ("MainObj").GetComponent<MainScript> ().dailyRewardcanClosable = true;
+	}
+
+	/// <summary>
+	/// The daily reward panel's claim button.
+	/// </summary>
+	public void claimDailyReward(){
+		StartCoroutine(claimclaim(dailyRewardGold));
 	}
 
 	public void blueRandomCust(){

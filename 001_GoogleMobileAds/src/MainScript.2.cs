@@ -380,6 +380,11 @@ public partial class MainScript : MonoBehaviour {
         StartCoroutine("panelDeaktif", settingsPanel);
         // Picks sky 0, 1 or 2, since the upper bound 3 is excluded.
         setSky(Random.Range(0, 3));
+        // The daily reward opens on the first launch of each calendar day.
+        if (PlayerPrefs.GetString("dailyRewardDate") != System.DateTime.Now.ToString("yyyy-MM-dd")) {
+            PlayerPrefs.SetString("dailyRewardDate", System.DateTime.Now.ToString("yyyy-MM-dd"));
+            dailyRewPanelOpen();
+        }
     }
     public void pickCountry(GameObject c_ioc) {
         PlayerPrefs.SetString("currentCountry", c_ioc.name);

@@ -119,23 +119,32 @@ getRewardButton.SetActive(false);
 
     GameObject.Find("MainMenuButtonsPanel").GetComponent<MainMenuScript>().playerTournamentMode();
 
-    // No reward labels are set on this path. The reward shown after a second win comes from
-    // afterrewCount2, which only blueWinsTournament_InFunction fills in.
+    // The reward labels are set for the tier as on the loss path; the reward after a second win
+    // comes from afterrewCount2.
     if (PlayerPrefs.GetInt("whichTournament") == 1)
 	    {
 	    GameObject.Find("MainMenuButtonsPanel").GetComponent<MainMenuScript>().closeTournamentModeScreen();
 	    FixturStarting();
 		fiksturbackbuttonClose();
+		afterrewCount1.GetComponent<UILabel>().text = "25";
+		afterrewCount2.GetComponent<UILabel>().text = "250";
+		afterrewCount3.GetComponent<UILabel>().text = "100";
 		   }
         else if (PlayerPrefs.GetInt("whichTournament") == 2){
         GameObject.Find("MainMenuButtonsPanel").GetComponent<MainMenuScript>().closeTournamentModeScreen();
         FixturStarting();
 		fiksturbackbuttonClose();
+		afterrewCount1.GetComponent<UILabel>().text = "60";
+		afterrewCount2.GetComponent<UILabel>().text = "600";
+		afterrewCount3.GetComponent<UILabel>().text = "300";
         }
         else if (PlayerPrefs.GetInt("whichTournament") == 3){
         GameObject.Find("MainMenuButtonsPanel").GetComponent<MainMenuScript>().closeTournamentModeScreen();
         FixturStarting();
 		fiksturbackbuttonClose();
+		afterrewCount1.GetComponent<UILabel>().text = "200";
+		afterrewCount2.GetComponent<UILabel>().text = "1500";
+		afterrewCount3.GetComponent<UILabel>().text = "800";
         }
 
     if (PlayerPrefs.GetInt("isThisTournamentMatch") == 1)

@@ -328,9 +328,8 @@ public partial class MainScript : MonoBehaviour
 			else
 			{
 
-				// The ad check uses redTeamScore, not blueTeamScore. While red has 0 points, 0 % 7
-				// == 0, so every blue goal in endless mode starts an interstitial ad.
-				if (redTeamScore % 7 == 0)
+				// Every seventh blue goal in endless mode starts an interstitial ad.
+				if (blueTeamScore % 7 == 0)
 				{
 					StartCoroutine (gameAndAdsinComingEndless());
 				}

@@ -701,6 +701,16 @@ public partial class MainScript : MonoBehaviour {
 	}
 	
 	/// <summary>
+	/// The gold panels' watch-video button: a finished rewarded video pays through HandleShowResult.
+	/// </summary>
+	public void rewardedVideo_izle (){
+		if (Advertisement.IsReady("rewardedVideo"))
+		{
+			Advertisement.Show("rewardedVideo", new ShowOptions { resultCallback = HandleShowResult });
+		}
+	}
+	
+	/// <summary>
 	/// Pays out gold in ten steps of 12, so 120 gold in total. Each step is saved to PlayerPrefs
 	/// before the labels are refreshed, so stopping partway still keeps what has already been paid.
 	/// With 50 gold, the labels count 62, 74 and so on up to 170.

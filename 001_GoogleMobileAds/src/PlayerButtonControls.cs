@@ -28,6 +28,7 @@ public class PlayerButtonControls : MonoBehaviour
     {
         if (m.canGoal)
         {
+            twoplayersBlue_twobuttonsjump();
         }
     }
 
@@ -39,25 +40,30 @@ public class PlayerButtonControls : MonoBehaviour
     {
         if (m.canGoal)
         {
+            twoplayersBlue_twobuttonsmode1KickHold();
         }
     }
     public void multiplayerBlue_twobuttonsmode2KickHold()
     {
         if (m.canGoal)
         {
+            twoplayersBlue_twobuttonsmode2KickHold();
         }
     }
     public void multiplayerBlue_twobuttonsmode1KickRelease()
     {
+        twoplayersBlue_twobuttonsmode1KickRelease();
     }
     public void multiplayerBlue_twobuttonsmode2KickRelease()
     {
+        twoplayersBlue_twobuttonsmode2KickRelease();
     }
 
     public void multiplayer_onebuttonRedmodeKickHold()
     {
         if (m.canGoal)
         {
+            oneplayersRed_twobuttonsjump();
         }
     }
     public void multiplayer_onebuttonRedmodeKickRelease()
@@ -68,19 +74,23 @@ public class PlayerButtonControls : MonoBehaviour
     {
         if (m.canGoal)
         {
+            oneplayerRed_twobuttonsmode1KickHold();
         }
     }
     public void multiplayerRed_twobuttonsmode2KickHold()
     {
         if (m.canGoal)
         {
+            oneplayerRed_twobuttonsmode2KickHold();
         }
     }
     public void multiplayerRed_twobuttonsmode1KickRelease()
     {
+        oneplayerRed_twobuttonsmode1KickRelease();
     }
     public void multiplayerRed_twobuttonsmode2KickRelease()
     {
+        oneplayerRed_twobuttonsmode2KickRelease();
     }
 
     //solo
@@ -91,13 +101,14 @@ public class PlayerButtonControls : MonoBehaviour
         if (PlayerPrefs.GetInt("isMultiplayer_") == 0)
         {
             //solo
+            oneplayersRed_twobuttonsjump();
         }
         else if (PlayerPrefs.GetInt("isMultiplayer_") == 1)
         {
             // Requires that a goal can be scored and that macBittimi is false.
             if (m.canGoal && !m.macBittimi)
             {
-
+                oneplayersRed_twobuttonsjump();
             }
         }
     }
@@ -111,12 +122,14 @@ public class PlayerButtonControls : MonoBehaviour
         if (PlayerPrefs.GetInt("isMultiplayer_") == 0)
         {
             //solo
+            twoplayersRed_twobuttonsjump();
         }
         else if (PlayerPrefs.GetInt("isMultiplayer_") == 1)
         {
             //multi
             if (m.canGoal && !m.macBittimi)
             {
+                twoplayersRed_twobuttonsjump();
             }
         }
     }
@@ -130,6 +143,7 @@ public class PlayerButtonControls : MonoBehaviour
         if (PlayerPrefs.GetInt("isMultiplayer_") == 0)
         {
             //solo
+            twoplayersBlue_twobuttonsjump();
         }
         else if (PlayerPrefs.GetInt("isMultiplayer_") == 1)
         {
@@ -137,6 +151,7 @@ public class PlayerButtonControls : MonoBehaviour
 
             if (m.canGoal && !m.macBittimi)
             {
+                twoplayersBlue_twobuttonsjump();
             }
         }
     }
