@@ -5,6 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 
 public static class Program
@@ -32,11 +33,13 @@ public static class Program
 public class Host
 {
 	readonly string serverUrl;
+	bool reloading;
 
 	public Host(string serverUrl)
 	{
 		this.serverUrl = serverUrl;
-		Engine.LevelLoader = level => Load();
+		// Application.LoadLevel rebuilds the scene once the frame that asked for it is over.
+		Engine.LevelLoader = level => reloading = true;
 		Load();
 	}
 
@@ -45,13 +48,22 @@ public class Host
 		Engine.Reset();
 		PlayerPrefs.Reload();
 		Scene.Build(serverUrl);
+		Frame();
+	}
+
+	/// <summary>One frame of the engine.</summary>
+	void Frame()
+	{
 		Engine.Step();
+		if (!reloading) return;
+		reloading = false;
+		Load();
 	}
 
 	/// <summary>Runs frames for that much game time (unscaled, as the device's clock runs).</summary>
 	public void Wait(float seconds)
 	{
-		for (float t = 0; t < seconds - 1e-4f && !Engine.QuitRequested; t += Engine.FrameTime) Engine.Step();
+		for (float t = 0; t < seconds - 1e-4f && !Engine.QuitRequested; t += Engine.FrameTime) Frame();
 	}
 
 	public static GameObject Find(string name)
@@ -65,7 +77,8 @@ public class Host
 	/// <summary>Carries out one command line and returns what it prints.</summary>
 	public string Run(string line)
 	{
-		string[] w = line.Trim().Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+		// Words split at spaces; a name with a space in it is written in double quotes ("Main Camera").
+		string[] w = Regex.Matches(line, "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray();
 		if (w.Length == 0 || w[0].StartsWith("#")) return "";
 		try
 		{
@@ -74,12 +87,12 @@ public class Host
 				case "tap": return Tap(w[1], w[2], w.Length > 3 ? string.Join(" ", w.Skip(3)) : null);
 				case "key":
 					Input.Press((KeyCode)Enum.Parse(typeof(KeyCode), w[1]));
-					Engine.Step();
+					Frame();
 					return "";
 				case "wait": Wait(float.Parse(w[1], CultureInfo.InvariantCulture)); return "";
-				case "hit": Engine.Collide(Need(w[1]), Need(w[2])); Engine.Step(); return "";
-				case "enter": Engine.Trigger(Need(w[1]), Need(w[2])); Engine.Step(); return "";
-				case "leave": Engine.Leave(Need(w[1]), Need(w[2])); Engine.Step(); return "";
+				case "hit": Engine.Collide(Need(w[1]), Need(w[2])); Frame(); return "";
+				case "enter": Engine.Trigger(Need(w[1]), Need(w[2])); Frame(); return "";
+				case "leave": Engine.Leave(Need(w[1]), Need(w[2])); Frame(); return "";
 				case "show": return Show(Need(w[1]));
 				case "prefs": return string.Join("\n", w.Skip(1).Select(k => k + " = " + Pref(k)));
 				case "quit": Application.Quit(); return "";
@@ -117,7 +130,7 @@ public class Host
 			break;
 		}
 		if (!found) return "no public " + method + " on " + objectName;
-		Engine.Step();
+		Frame();
 		return "";
 	}
 

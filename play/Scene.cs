@@ -198,6 +198,9 @@ public static class Scene
 		{
 			if (script.GetType().Assembly == typeof(MainScript).Assembly) Fill(script, script.gameObject);
 		}
+		// Three rows of three clouds, a cloud width (4.694) apart, that backgroundHandler scrolls by that width.
+		GameObject[] clouds = Named("Clouds", root).GetComponent<backgroundHandler>().bulutObjs;
+		for (int i = 0; i < clouds.Length; i++) clouds[i].transform.localPosition = new Vector3(4.694f * (i % 3 - 1), 0.877f, 0);
 		foreach (string name in fadedOut) Named(name, root).GetComponent<UIWidget>().alpha = 0;
 		root.SetActive(true);
 	}
@@ -296,8 +299,9 @@ public static class Scene
 		var list = new List<GameObject>();
 		for (int i = 0; i < 6; i++)
 		{
-			main.shooterLefts[i] = Shooter("shooterLeft" + (i + 1), all, -10);
-			main.shooterRights[i] = Shooter("shooterRight" + (i + 1), all, 10);
+			// One pair an arena, named as shooterShoot tells the sides apart.
+			main.shooterLefts[i] = Shooter("shooterLeft", all, -10);
+			main.shooterRights[i] = Shooter("shooterRight", all, 10);
 			list.Add(main.shooterLefts[i]);
 			list.Add(main.shooterRights[i]);
 		}
@@ -312,8 +316,9 @@ public static class Scene
 		Make("shooter_LastikMaviDuz", s);
 		Make("shooter_LastikKirmiziDuz", s);
 		var shoot = s.AddComponent<shooterShoot>();
-		shoot.thisShoooterBallForceFactor = new Vector2(0, 900);
-		shoot.thisShoooterCarForceFactor = new Vector2(0, 700);
+		shoot.thisShoooterBallForceFactor = new Vector2(300, 900);
+		shoot.thisShoooterCarForceFactor = new Vector2(200, 700);
+		shoot.biggerScale = new Vector3(1.2f, 1.2f, 1);
 		return s;
 	}
 
