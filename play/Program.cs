@@ -147,23 +147,21 @@ public class Host
 		return Engine.AllScripts.Where(b => b.gameObject == g).ToArray();
 	}
 
-	/// <summary>The object's active state, position, and its label text or sprite name.</summary>
+	/// <summary>The object's active state, position, alpha, and its label text or sprite name.</summary>
 	public static string Show(GameObject g)
 	{
-		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position
-			+ " alpha " + g.GetComponent<UIWidget>().alpha.ToString(CultureInfo.InvariantCulture);
-		UILabel label = g.GetComponent<UILabel>();
+		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position;
+		UIWidget widget = Engine.ComponentOf<UIWidget>(g);
+		if (widget != null) s += " alpha " + widget.alpha.ToString(CultureInfo.InvariantCulture);
+		UILabel label = Engine.ComponentOf<UILabel>(g);
 		if (label != null && !string.IsNullOrEmpty(label.text)) s += " text \"" + label.text + "\"";
-		UISprite sprite = g.GetComponent<UISprite>();
+		UISprite sprite = Engine.ComponentOf<UISprite>(g);
 		if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) s += " sprite " + sprite.spriteName;
-		foreach (MonoBehaviour b in Scripts(g))
+		CarController2D c = Engine.ComponentOf<CarController2D>(g);
+		if (c != null)
 		{
-			if (b is CarController2D)
-			{
-				var c = (CarController2D)b;
-				s += string.Format(CultureInfo.InvariantCulture, " hor {0} canJump {1} canJump2 {2} ground {3}/{4}",
-					c.hor, c.canJump, c.canJump2, c.ontekeryerdemi, c.arkatekeryerdemi);
-			}
+			s += string.Format(CultureInfo.InvariantCulture, " hor {0} canJump {1} canJump2 {2} ground {3}/{4}",
+				c.hor, c.canJump, c.canJump2, c.ontekeryerdemi, c.arkatekeryerdemi);
 		}
 		return s;
 	}

@@ -256,6 +256,7 @@ public static class Scene
 			GameObject w = Make(wheel, Make(wheel + "Pivot", car));
 			w.layer = layer;
 		}
+		Make("Shadow", car).AddComponent<DropShadow>();
 		GameObject exhaustPoint = Make("jumpExhaust", car);
 		exhaustPoint.transform.localPosition = new Vector3(-1.5f, -0.5f, 0);
 		GameObject up = Make("carPowerUp", car);

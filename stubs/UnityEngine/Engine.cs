@@ -35,6 +35,12 @@ namespace UnityEngine
 		public static IEnumerable<GameObject> AllObjects { get { return objects.ToArray(); } }
 		public static IEnumerable<MonoBehaviour> AllScripts { get { return behaviours.ToArray(); } }
 
+		/// <summary>The object's component of type T if it has one; unlike GetComponent, adds no blank part.</summary>
+		public static T ComponentOf<T>(GameObject g) where T : Component
+		{
+			return g.components.OfType<T>().FirstOrDefault();
+		}
+
 		/// <summary>Empties the scene and sets time, input and the quit flag back, for a new run or test.</summary>
 		public static void Reset()
 		{
@@ -44,6 +50,7 @@ namespace UnityEngine
 			coroutines.Clear();
 			triggerStays.Clear();
 			Errors.Clear();
+			reported.Clear();
 			frame = 0;
 			Time.Reset();
 			Input.Reset();
