@@ -2,7 +2,6 @@
 // at 60 per game second and reads typed commands from standard input, one a line (see README.md).
 using System;
 using System.Globalization;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
