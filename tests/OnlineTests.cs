@@ -74,6 +74,22 @@ public class OnlineTests
 	}
 
 	[Fact]
+	public void TheNextOnlineMatchAlsoGivesThePlayerRedAndTheCpuBlue()
+	{
+		using (var play = InRoom1())
+		{
+			play.Run("tap MainObj quitInMultiplayerGame", "wait 1", "tap MainObj MuliplayerMenuIn",
+				"tap MainObj openRoomsButtonIn", "wait 0.5", "tap Online mpRoom_1", "wait 2");
+			Assert.Equal(0, PlayerPrefs.GetInt("currentSide"));
+			Assert.Equal("Ayla", play.Label("playerinfo_Blue"));
+			play.Run("hit RaceCar_1 Ground", "hit RaceCar_2 Ground", "tap ControlButtonsPanel multiplayerRed_twobuttonsmode1KickHold", "wait 0.2");
+			// The player's buttons steer the red car; the CPU steers the blue one.
+			Assert.Equal(-1, play.Car(2).hor);
+			Assert.NotEqual(0, play.Car(1).hor);
+		}
+	}
+
+	[Fact]
 	public void WithNoServerTheOnlinePanelsShowTheNetworkError()
 	{
 		using (var play = new Play(server: false))

@@ -195,8 +195,8 @@ public class ApiClass_ : MonoBehaviour {
 	/// <summary>
 	/// Starts the match the server registered, through the game's own start path: a one-player
 	/// start (MainMenuScript.StartAfterMatchSettings, then onePlayergo's multiplayer branch) with
-	/// isMultiplayer_ = 1 and the side the server gave in currentSide. The room's fee is paid once
-	/// the match runs.
+	/// isMultiplayer_ = 1 and the side the server gave in currentSide: always red (0), since the
+	/// CPU that plays the opponent drives the blue car. The room's fee is paid once the match runs.
 	/// </summary>
 	void startOnlineMatch(JsonData match){
 		MainScript m = mainScript();

@@ -12,7 +12,8 @@
 //   status?id=                         the player's nickname, points and rank; marks the player seen
 //   online?id=                         how many players were online in the last hour
 //   opponents?id=                      up to 50 other players, closest in points first
-//   match/start?id=&opponent=&room=    a match in room 1, 2 or 3; the server gives the player's side
+//   match/start?id=&opponent=&room=    a match in room 1, 2 or 3; the player's side is
+//                                      always red (0), as the CPU plays blue
 //   match/end?id=&match=&my=&opp=&quit= the result from the goals (quit=1: the player left, a loss);
 //                                      a win gives the player +25 points and the opponent -25
 //   match/rematch?id=&match=           a rematch of the player's last match, same opponent and room:
@@ -41,7 +42,6 @@ namespace GameServer
 			public string Nickname;
 			public int Points;
 			public DateTime LastSeen;
-			public int Matches;
 		}
 
 		class Match
@@ -333,9 +333,9 @@ namespace GameServer
 
 		Match NewMatch(Player me, Player opponent, string room)
 		{
-			// The player drives red (0) in their first match, blue (1) in the next, and so on.
-			var match = new Match { Id = nextMatchId++, PlayerId = me.Id, OpponentId = opponent.Id, Room = room, Side = me.Matches % 2 };
-			me.Matches++;
+			// The player always drives red (0): the game's CPU plays the online opponent, and it drives
+			// only the blue car.
+			var match = new Match { Id = nextMatchId++, PlayerId = me.Id, OpponentId = opponent.Id, Room = room, Side = 0 };
 			matches.Add(match);
 			return match;
 		}
