@@ -36,8 +36,8 @@ public class MatchTests
 			// The gate stays shut while the goal is celebrated: the ball bouncing in again scores nothing.
 			play.Run("leave Top1 BluePota", "enter Top1 BluePota", "wait 7", "leave Top1 BluePota");
 			Assert.Equal(1, play.M.redTeamScore);
-			for (int i = 0; i < 4; i++) Goal(play, "BluePota");
-			Assert.Equal(5, play.M.redTeamScore);
+			for (int i = 1; i < play.M.goalThreshold; i++) Goal(play, "BluePota");
+			Assert.Equal(play.M.goalThreshold, play.M.redTeamScore);
 			Assert.True(play.M.gameEndFlag);
 			Assert.True(play.M.endgamePanel.activeSelf);
 			Assert.Equal(gold + 50, play.Gold);
