@@ -146,7 +146,7 @@ public class Host
 		return Engine.AllScripts.Where(b => b.gameObject == g).ToArray();
 	}
 
-	/// <summary>The object's active state, position, alpha, and its label text or sprite name.</summary>
+	/// <summary>The object's active state, position, alpha, and its label text or sprite name (a UISprite's or a SpriteRenderer's).</summary>
 	public static string Show(GameObject g)
 	{
 		string s = g.name + (g.activeInHierarchy ? " active" : " inactive") + " at " + g.transform.position;
@@ -156,6 +156,8 @@ public class Host
 		if (label != null && !string.IsNullOrEmpty(label.text)) s += " text \"" + label.text + "\"";
 		UISprite sprite = Engine.ComponentOf<UISprite>(g);
 		if (sprite != null && !string.IsNullOrEmpty(sprite.spriteName)) s += " sprite " + sprite.spriteName;
+		SpriteRenderer renderer = Engine.ComponentOf<SpriteRenderer>(g);
+		if (renderer != null && renderer.sprite != null) s += " sprite " + renderer.sprite.name;
 		CarController2D c = Engine.ComponentOf<CarController2D>(g);
 		if (c != null)
 		{

@@ -76,7 +76,7 @@ public class MenuTests
 	}
 
 	[Fact]
-	public void OutfitButtonsStepThroughTheSpritesAndWrap()
+	public void OutfitButtonsStepThroughTheSpritesAndTheNextLaunchWearsThem()
 	{
 		using (var play = Menu())
 		{
@@ -86,6 +86,11 @@ public class MenuTests
 			Assert.Same(c.hairs[1], GameObject.FindWithTag("red1Hair").GetComponent<SpriteRenderer>().sprite);
 			play.Run("tap MainObj blueShoesChangeLeftButton");
 			Assert.Equal(c.shoes.Length - 1, PlayerPrefs.GetInt("blue1shoes"));
+			// The next launch dresses the drivers in what was saved.
+			Application.LoadLevel(0);
+			play.Run("wait 1");
+			Assert.EndsWith(" sprite hairs1", play.Run("show red1Hair"));
+			Assert.EndsWith(" sprite shoes" + (c.shoes.Length - 1), play.Run("show blue2Shoes1"));
 		}
 	}
 

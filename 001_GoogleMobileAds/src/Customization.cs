@@ -415,6 +415,7 @@ public partial class Customization : MonoBehaviour
 		// error.
 		base.StartCoroutine("setet");
 		this.startCheckSet();
+		this.StartOutfitControl();
 		// Only the pivot indices are loaded here. sira_blueguard and sira_redguard keep their
 		// inspector or default values at this point.
 		this.sira_bluepivot = PlayerPrefs.GetInt("sira_bluepivot");
