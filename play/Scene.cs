@@ -9,7 +9,7 @@ using UnityEngine;
 
 public static class Scene
 {
-	/// <summary>Objects found by name or tag. Listed under their parent; a leading '-' starts inactive.</summary>
+	/// <summary>Objects found by name or tag, and field objects that start hidden. Listed under their parent; a leading '-' starts inactive.</summary>
 	static readonly string[] named =
 	{
 		"MainObj", "MainMenuButtonsPanel", "ControlButtonsPanel", "effectSource", "effectSourceBall", "musicSource",
@@ -43,6 +43,7 @@ public static class Scene
 		"BlueKaleOutPoint", "RedKaleOutPoint", "BallOutPoint", "BallSaverLeft", "BallSaverRight", "BallSaverTop",
 		"BluePota/areaEffectorLeft", "BluePota/BlueonlyPota_", "BluePota/BlueonlyPota_outparts_",
 		"RedPota/areaEffectorRight", "RedPota/RedonlyPota_", "RedPota/RedonlyPota_outparts_",
+		"-redGoalFireworks", "-blueGoalFireworks", "-crowdFlashCelebObj", "-lightCheerObjs0", "-lightCheerObjs1",
 	};
 
 	/// <summary>Panels and control sets that the code fades in: they start faded out.</summary>
@@ -113,7 +114,8 @@ public static class Scene
 		foreach (string path in named)
 		{
 			GameObject parent = root;
-			foreach (string part in path.Split('/')) parent = Named(part, parent);
+			foreach (string part in path.TrimStart('-').Split('/')) parent = Named(part, parent);
+			if (path.StartsWith("-")) parent.SetActive(false);
 		}
 		for (int i = 1; i <= 10; i++)
 		{

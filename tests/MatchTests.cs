@@ -30,12 +30,15 @@ public class MatchTests
 			Assert.Equal("0", play.M.redScoreStatusLabel[0].GetComponent<UILabel>().text);
 			Assert.True(play.M._1player);
 			int gold = play.Gold;
+			Assert.False(play.M.redGoalFireworks.activeSelf || play.M.blueGoalFireworks.activeSelf || play.M.crowdFlashCelebObj.activeSelf);
 			play.Run("enter Top1 BluePota", "wait 0.2");
 			Assert.Equal("redGoal", Host.Find("goalSprite").GetComponent<UISprite>().spriteName);
+			Assert.True(play.M.redGoalFireworks.activeSelf && !play.M.blueGoalFireworks.activeSelf);
 			Assert.Equal("1", play.M.redScoreStatusLabel[0].GetComponent<UILabel>().text);
 			// The gate stays shut while the goal is celebrated: the ball bouncing in again scores nothing.
 			play.Run("leave Top1 BluePota", "enter Top1 BluePota", "wait 7", "leave Top1 BluePota");
 			Assert.Equal(1, play.M.redTeamScore);
+			Assert.False(play.M.redGoalFireworks.activeSelf || play.M.lightCheerObjs[0].activeSelf);
 			for (int i = 1; i < play.M.goalThreshold; i++) Goal(play, "BluePota");
 			Assert.Equal(play.M.goalThreshold, play.M.redTeamScore);
 			Assert.True(play.M.gameEndFlag);
