@@ -151,11 +151,12 @@ public class MenuTests
 	{
 		using (var play = Menu())
 		{
+			// A fresh install starts with the music on.
 			AudioSource music = Host.Find("musicSource").GetComponent<AudioSource>();
-			Assert.False(music.enabled);
-			play.Run("tap MainObj settingsMenuIn", "wait 0.5", "tap MainObj musicToggleFunction", "tap MainObj effectToggleFunction", "wait 0.5");
-			Assert.Equal(0, PlayerPrefs.GetInt("musicToggleStatus"));
 			Assert.True(music.enabled);
+			play.Run("tap MainObj settingsMenuIn", "wait 0.5", "tap MainObj musicToggleFunction", "tap MainObj effectToggleFunction", "wait 0.5");
+			Assert.Equal(1, PlayerPrefs.GetInt("musicToggleStatus"));
+			Assert.False(music.enabled);
 			Assert.Equal(1, PlayerPrefs.GetInt("effectToggleStatus"));
 			Assert.False(Host.Find("effectSource").GetComponent<AudioSource>().enabled);
 		}

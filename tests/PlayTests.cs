@@ -95,6 +95,19 @@ public class PlayTests
 	}
 
 	[Fact]
+	public void AJumpPickupForOneCarEndsTheOtherCarsJumpEffect()
+	{
+		using (var play = Match())
+		{
+			play.Run("tap Top1 PlayerJumpIncrease 0", "wait 1", "tap Top1 PlayerJumpDecrease 1");
+			Assert.Equal(12500f, play.Car(2).jumpForce);
+			Assert.Equal(2500f, play.Car(1).jumpForce);
+			play.Run("wait 11");
+			Assert.Equal(12500f, play.Car(1).jumpForce);
+		}
+	}
+
+	[Fact]
 	public void AShooterLaunchesTheBallAndTheCar()
 	{
 		using (var play = Match())

@@ -263,7 +263,9 @@ public partial class Customization : MonoBehaviour
 	/// </summary>
 	private IEnumerator successCloseCustomizenum() {
 		BUYCURRENTFORMbluepivot.SetActive(false);
+		BUYCURRENTFORMblueguard.SetActive(false);
 		BUYCURRENTFORMredpivot.SetActive(false);
+		BUYCURRENTFORMredguard.SetActive(false);
 		
 		// These copies must run before sirabluepivot and siraredpivot below, so those calls read
 		// the newly saved values.
@@ -277,7 +279,9 @@ public partial class Customization : MonoBehaviour
 		
 		TweenAlpha.Begin(blueCustPanel, 0.2f, 0);
 		dummybluepivot.SetActive(false);
+		dummyblueguard.SetActive(false);
 		dummyredpivot.SetActive(false);
+		dummyredguard.SetActive(false);
 		
 		redpivotTab.SetActive(false);
 		bluepivotTab.SetActive(false);

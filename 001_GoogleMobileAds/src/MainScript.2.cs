@@ -301,11 +301,11 @@ public partial class MainScript : MonoBehaviour {
         yield return new WaitForSeconds(0.1f);
         tournamentCheck();
         // PlayerPrefs.GetInt returns 0 for a missing key, so a fresh install lands here. It writes
-        // the defaults once: two-button mode off, replays on, and music status 1.
+        // the defaults once: two-button mode off, replays on, and music on (status 0).
         if (PlayerPrefs.GetInt("firstStartStatus") == 0) {
             PlayerPrefs.SetInt("twoButtonsToggleStatus", 0);
             PlayerPrefs.SetInt("replaysToggleStatus", 1);
-            PlayerPrefs.SetInt("musicToggleStatus", 1);
+            PlayerPrefs.SetInt("musicToggleStatus", 0);
             PlayerPrefs.SetInt("firstStartStatus", 1);
         }
 

@@ -140,7 +140,7 @@ public partial class MainScript : MonoBehaviour {
 				}
 				else if(PlayerPrefs.GetInt ("whichTournament")==3)
 				{
-					PlayerPrefs.SetInt ("tournament_2completed_1time", 1);
+					PlayerPrefs.SetInt ("tournament_3completed_1time", 1);
 					getRewardText_afterEndTournament.GetComponent<UILabel>().text="1500";
 					getRewardText.GetComponent<UILabel>().text="1500";
 					MonoBehaviour.print("3 - 1500");

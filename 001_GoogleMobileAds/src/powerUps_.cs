@@ -168,12 +168,14 @@ public class powerUps_ : MonoBehaviour {
 				// 12.5.
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				lastSpawnLocation = SpawnLocation;
+				randlastSpawnLocation = 0;
 			} else {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				// Re-rolls until the new point is more than 5 units from the previous one.
 				while (Vector3.Distance(SpawnLocation, lastSpawnLocation) <= 5.0f) {
 					SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				}
+				lastSpawnLocation = SpawnLocation;
 			}
 
 			GameObject lastPowerUp = null;
@@ -291,11 +293,13 @@ public class powerUps_ : MonoBehaviour {
 				// y runs from -4 to 12.5 on this arena.
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-4.0f, 12.5f), 0);
 				lastSpawnLocation = SpawnLocation;
+				randlastSpawnLocation = 0;
 			} else {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-4.0f, 12.5f), 0);
 				while (Vector3.Distance(SpawnLocation, lastSpawnLocation) <= 5.0f) {
 					SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-4.0f, 12.5f), 0);
 				}
+				lastSpawnLocation = SpawnLocation;
 			}
 
 			GameObject lastPowerUp = null;
@@ -397,11 +401,13 @@ public class powerUps_ : MonoBehaviour {
 			if (randlastSpawnLocation == -1) {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				lastSpawnLocation = SpawnLocation;
+				randlastSpawnLocation = 0;
 			} else {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				while (Vector3.Distance(SpawnLocation, lastSpawnLocation) <= 5.0f) {
 					SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				}
+				lastSpawnLocation = SpawnLocation;
 			}
 
 			GameObject lastPowerUp = null;
@@ -504,11 +510,13 @@ public class powerUps_ : MonoBehaviour {
 			if (randlastSpawnLocation == -1) {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				lastSpawnLocation = SpawnLocation;
+				randlastSpawnLocation = 0;
 			} else {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				while (Vector3.Distance(SpawnLocation, lastSpawnLocation) <= 5.0f) {
 					SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				}
+				lastSpawnLocation = SpawnLocation;
 			}
 
 			GameObject lastPowerUp = null;
@@ -601,11 +609,13 @@ public class powerUps_ : MonoBehaviour {
 			if (randlastSpawnLocation == -1) {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				lastSpawnLocation = SpawnLocation;
+				randlastSpawnLocation = 0;
 			} else {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				while (Vector3.Distance(SpawnLocation, lastSpawnLocation) <= 5.0f) {
 					SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				}
+				lastSpawnLocation = SpawnLocation;
 			}
 
 			GameObject lastPowerUp = null;
@@ -696,11 +706,13 @@ public class powerUps_ : MonoBehaviour {
 			if (randlastSpawnLocation == -1) {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				lastSpawnLocation = SpawnLocation;
+				randlastSpawnLocation = 0;
 			} else {
 				SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				while (Vector3.Distance(SpawnLocation, lastSpawnLocation) <= 5.0f) {
 					SpawnLocation = new Vector3(Random.Range(bluePota.transform.position.x + 5, redPota.transform.position.x - 5), Random.Range(-6.0f, 12.5f), 0);
 				}
+				lastSpawnLocation = SpawnLocation;
 			}
 
 			GameObject lastPowerUp = null;
@@ -1038,8 +1050,8 @@ public class powerUps_ : MonoBehaviour {
 
 
 	/// <summary>
-	/// Stopping by name ends any jump effect on either car. Only the target car is reset to its
-	/// base values here, before its new effect starts.
+	/// Stopping by name ends any jump effect on either car, so both cars are reset to their base
+	/// values here, before the new effect starts.
 	/// </summary>
 	public void PlayerJumpIncrease(int team) {
 
@@ -1048,11 +1060,8 @@ public class powerUps_ : MonoBehaviour {
 		StopCoroutine("powerUp_PlayerJumpIncrease");
 		StopCoroutine("powerUp_PlayerJumpDecrease");
 
-		if (team == 0) {
-			cancelPlayer_2JumpEffect();
-		} else if (team == 1) {
-			cancelPlayer_1JumpEffect();
-		}
+		cancelPlayer_1JumpEffect();
+		cancelPlayer_2JumpEffect();
 		StartCoroutine("powerUp_PlayerJumpIncrease", team);
 	}
 
@@ -1063,11 +1072,8 @@ public class powerUps_ : MonoBehaviour {
 		StopCoroutine("powerUp_PlayerJumpIncrease");
 		StopCoroutine("powerUp_PlayerJumpDecrease");
 
-		if (team == 0) {
-			cancelPlayer_2JumpEffect();
-		} else if (team == 1) {
-			cancelPlayer_1JumpEffect();
-		}
+		cancelPlayer_1JumpEffect();
+		cancelPlayer_2JumpEffect();
 		StartCoroutine("powerUp_PlayerJumpDecrease", team);
 	}
 

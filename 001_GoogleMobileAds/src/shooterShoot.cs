@@ -61,6 +61,8 @@ public class shooterShoot : MonoBehaviour
         
         }
         canShoot = true;
+        // A pulse tween still running would undo the scale restored below.
+        transform.DOKill();
         transform.position = startPos;
         transform.localScale = normalScale;
     }

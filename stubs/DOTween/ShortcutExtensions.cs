@@ -1,5 +1,5 @@
 // Stand-in for DOTween's shortcut extension methods (ShortcutExtensions, and DOFade from its UI module):
-// the ones the game calls, each making a Tweener that the loop in Tween.cs plays.
+// the ones the game calls, each making a Tweener that the loop in Tween.cs plays, and DOKill, which stops them.
 using UnityEngine;
 
 namespace DG.Tweening
@@ -13,6 +13,12 @@ namespace DG.Tweening
 				float from = target.alpha;
 				return t => target.alpha = from * (1f - t) + endValue * t;
 			});
+		}
+
+		/// <summary>Stops the target's tweens where they stand.</summary>
+		public static int DOKill(this Component target)
+		{
+			return Runner.Kill(target);
 		}
 
 		public static Tweener DOScale(this Transform target, Vector3 endValue, float duration)

@@ -18,7 +18,7 @@ namespace DG.Tweening
 	{
 		internal Ease ease = Ease.OutQuad;
 
-		readonly Object target;
+		internal readonly Object target;
 		readonly float duration;
 		readonly System.Func<System.Action<float>> startup;
 		System.Action<float> apply;
@@ -64,6 +64,9 @@ namespace DG.Tweening
 		}
 
 		internal static void Add(Tween t) { tweens.Add(t); }
+
+		/// <summary>Drops the live tweens of that target where they stand; returns how many.</summary>
+		internal static int Kill(Object target) { return tweens.RemoveAll(t => t.target == target); }
 
 		static void Update()
 		{
