@@ -1,7 +1,7 @@
 // Stand-in for the Google Mobile Ads SDK types that the project's own files name (adsManager's
 // interstitial field, the GoogleMobileAds.Common client interfaces). No code creates or calls them: an
 // ad service is not rebuilt, and an interstitial never loads anything. AdPosition and Gender are the
-// project's own, in 001_GoogleMobileAds/src/GoogleMobileAds/Api.
+// project's own, in src/GoogleMobileAds/Api.
 namespace GoogleMobileAds.Api
 {
 	/// <summary>The size of a banner ad.</summary>
