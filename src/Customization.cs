@@ -413,7 +413,7 @@ public partial class Customization : MonoBehaviour
 	{
 		// setet is started by name, so renaming that coroutine breaks this call without a compile
 		// error.
-		base.StartCoroutine("setet");
+		StartCoroutine("setet");
 		this.startCheckSet();
 		this.StartOutfitControl();
 		// Only the pivot indices are loaded here. sira_blueguard and sira_redguard keep their

@@ -104,7 +104,7 @@ public class MainMenuScript : MonoBehaviour {
 	/// Press-debounce timer for readyToGoMatchSettingsScreen. It is started by name so that it
 	/// matches the string-based coroutine calls used elsewhere in this class.
 	/// </summary>
-	System.Collections.IEnumerator readyToGoMatchSettingsScreenSpamFlagNum(){
+	IEnumerator readyToGoMatchSettingsScreenSpamFlagNum(){
 		readyToGoButtonSpamFlag = false;
 		yield return new WaitForSeconds (1.5f);
 		readyToGoButtonSpamFlag = true;

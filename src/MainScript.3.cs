@@ -129,21 +129,21 @@ public partial class MainScript : MonoBehaviour {
 					PlayerPrefs.SetInt ("tournament_1completed_1time", 1);
 					getRewardText_afterEndTournament.GetComponent<UILabel>().text="250";
 					getRewardText.GetComponent<UILabel>().text="250";
-					MonoBehaviour.print("1 - 250");
+					print("1 - 250");
 				} 
 				else if(PlayerPrefs.GetInt ("whichTournament")==2)
 				{
 					PlayerPrefs.SetInt ("tournament_2completed_1time", 1);
 					getRewardText_afterEndTournament.GetComponent<UILabel>().text="600";
 					getRewardText.GetComponent<UILabel>().text="600";
-					MonoBehaviour.print("2 - 600");
+					print("2 - 600");
 				}
 				else if(PlayerPrefs.GetInt ("whichTournament")==3)
 				{
 					PlayerPrefs.SetInt ("tournament_3completed_1time", 1);
 					getRewardText_afterEndTournament.GetComponent<UILabel>().text="1500";
 					getRewardText.GetComponent<UILabel>().text="1500";
-					MonoBehaviour.print("3 - 1500");
+					print("3 - 1500");
 				}
 
 				StartCoroutine ("flagMove1UpRightWinFirst",cflag_rows[0]);
@@ -583,7 +583,7 @@ public partial class MainScript : MonoBehaviour {
 		{
 			if (PlayerPrefs.GetInt ("CountrySelected") == 1) //sonradan girdin fikstur acildi
 			{
-				MonoBehaviour.print ("sonradan girdin fikstur acildi");
+				print ("sonradan girdin fikstur acildi");
 				GameObject.Find ("MainMenuButtonsPanel").GetComponent<MainMenuScript>().closeTournamentModeScreen();
 				FixturStarting ();
 			} 
@@ -619,7 +619,7 @@ public partial class MainScript : MonoBehaviour {
 			} else if (PlayerPrefs.GetInt ("is_in_tournament") == 1) {
 				if (PlayerPrefs.GetInt ("CountrySelected") == 1) //sonradan girdin fikstur acildi
 				{
-					MonoBehaviour.print ("sonradan girdin fikstur acildi");
+					print ("sonradan girdin fikstur acildi");
 					GameObject.Find ("MainMenuButtonsPanel").GetComponent<MainMenuScript> ().closeTournamentModeScreen ();
 					FixturStarting ();
 				} else {
@@ -630,7 +630,7 @@ public partial class MainScript : MonoBehaviour {
 		} 
 		else 
 		{
-			MonoBehaviour.print ("amateur tamamla");
+			print ("amateur tamamla");
 			amateurNeedOpen ();
 		}
 	}
@@ -659,7 +659,7 @@ public partial class MainScript : MonoBehaviour {
 			} else if (PlayerPrefs.GetInt ("is_in_tournament") == 1) {
 				if (PlayerPrefs.GetInt ("CountrySelected") == 1) //sonradan girdin fikstur acildi
 				{
-					MonoBehaviour.print ("sonradan girdin fikstur acildi");
+					print ("sonradan girdin fikstur acildi");
 					GameObject.Find ("MainMenuButtonsPanel").GetComponent<MainMenuScript> ().closeTournamentModeScreen ();
 					FixturStarting ();
 				} else {
@@ -670,7 +670,7 @@ public partial class MainScript : MonoBehaviour {
 		} 
 		else 
 		{
-			MonoBehaviour.print ("senior tamamla");
+			print ("senior tamamla");
 			seniorNeedOpen ();
 		}
 

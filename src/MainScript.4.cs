@@ -85,7 +85,7 @@ public partial class MainScript : MonoBehaviour {
                 GameObject.Find("everyPlayOpenButton").gameObject.GetComponent<UISprite>().color = new Vector4(0, 0, 0,0);
             }
 
-            CameraExtensions.OrthographicBounds(Camera.main);
+            Camera.main.OrthographicBounds();
 
             // The ball savers are repositioned every frame from the goal x positions and the spawn
             // points. The right one is offset by -10.2 and the left by -18 in x, both by +15.4 in

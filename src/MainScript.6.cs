@@ -518,7 +518,7 @@ getRewardButton.SetActive(false);
 			if (PlayerPrefs.GetInt ("sira_customizePanel") == 0 || PlayerPrefs.GetInt ("sira_customizePanel") == 1) {
 				if (PlayerPrefs.GetString ("myUserNickName") != string.Empty) {
 					GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickHold ();
-					yield return new WaitForSeconds (Random.Range (00.0f, 00.32f));
+					yield return new WaitForSeconds (Random.Range (0.0f, 0.32f));
 					GameObject.Find ("ControlButtonsPanel").gameObject.GetComponent<PlayerButtonControls> ().twoplayersBlue_onebuttonmodeKickRelease ();
 				}
 			}

@@ -197,23 +197,23 @@ public class ballStart : MonoBehaviour {
 	{
 		print ("start Fading");
 		yield return new WaitForSeconds(0.2f);
-			((SpriteRenderer)gameObject.GetComponent<SpriteRenderer> ()).enabled = false;
-			((SpriteRenderer)gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ()).enabled = false;
+			gameObject.GetComponent<SpriteRenderer> ().enabled = false;
+			gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds(0.2f);
-			((SpriteRenderer)gameObject.GetComponent<SpriteRenderer> ()).enabled = true;
-			((SpriteRenderer)gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ()).enabled = true;
+			gameObject.GetComponent<SpriteRenderer> ().enabled = true;
+			gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ().enabled = true;
 		yield return new WaitForSeconds(0.2f);
-			((SpriteRenderer)gameObject.GetComponent<SpriteRenderer> ()).enabled = false;
-			((SpriteRenderer)gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ()).enabled = false;
+			gameObject.GetComponent<SpriteRenderer> ().enabled = false;
+			gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds(0.2f);
-			((SpriteRenderer)gameObject.GetComponent<SpriteRenderer> ()).enabled = true;
-			((SpriteRenderer)gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ()).enabled = true;
+			gameObject.GetComponent<SpriteRenderer> ().enabled = true;
+			gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ().enabled = true;
 		yield return new WaitForSeconds(0.2f);
-			((SpriteRenderer)gameObject.GetComponent<SpriteRenderer> ()).enabled = false;
-			((SpriteRenderer)gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ()).enabled = false;
+			gameObject.GetComponent<SpriteRenderer> ().enabled = false;
+			gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ().enabled = false;
 		yield return new WaitForSeconds(0.2f);
-			((SpriteRenderer)gameObject.GetComponent<SpriteRenderer> ()).enabled = true;
-			((SpriteRenderer)gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ()).enabled = true;
+			gameObject.GetComponent<SpriteRenderer> ().enabled = true;
+			gameObject.transform.GetChild (0).gameObject.GetComponent<SpriteRenderer> ().enabled = true;
 		yield return new WaitForSeconds(0.2f);
 
 		ilkVurus = true;
