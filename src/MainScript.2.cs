@@ -568,11 +568,11 @@ public partial class MainScript : MonoBehaviour {
         if (canClaimGold) {
             StartCoroutine(canClaimGoldStatusChanger());
             canClaimGold = false;
-            int AddTonPoint_;
+            int rewardGold;
             // The payout is parsed from the reward label's text. int.Parse throws if the text is
             // not a plain integer, and then nothing below runs.
-            AddTonPoint_ = int.Parse(getRewardText.GetComponent<UILabel>().text);
-            StartCoroutine("gainGoldAnimTournament", AddTonPoint_);
+            rewardGold = int.Parse(getRewardText.GetComponent<UILabel>().text);
+            StartCoroutine("gainGoldAnimTournament", rewardGold);
 
             // Runs after the amount has been read. The tournament state is wiped after a 1 s wait,
             // so the gold animation starts first.

@@ -731,16 +731,16 @@ public partial class MainScript : MonoBehaviour {
 
             // The pause buttons slide in to y = 97, 0 and -100. contiuneFunction and
             // returnMenu_inGameWidgetsOutFunction slide them back out to 537, 638 and 740.
-            TweenPosition a =  TweenPosition.Begin(GameObject.Find("resumeButton"), 0.4f, new Vector3(0, 97, 0));
-            a.animationCurve = easeCurveIn;
+            TweenPosition tweenPosResume =  TweenPosition.Begin(GameObject.Find("resumeButton"), 0.4f, new Vector3(0, 97, 0));
+            tweenPosResume.animationCurve = easeCurveIn;
 
 
-           TweenPosition b =  TweenPosition.Begin(GameObject.Find("rematchButton"), 0.4f, new Vector3(0, 0, 0));
-            b.animationCurve = easeCurveIn;
+           TweenPosition tweenPosRematch =  TweenPosition.Begin(GameObject.Find("rematchButton"), 0.4f, new Vector3(0, 0, 0));
+            tweenPosRematch.animationCurve = easeCurveIn;
 
 
-          TweenPosition c =  TweenPosition.Begin(GameObject.Find("menuButton"), 0.4f, new Vector3(0, -100, 0));
-            c.animationCurve = easeCurveIn;
+          TweenPosition tweenPosMenu =  TweenPosition.Begin(GameObject.Find("menuButton"), 0.4f, new Vector3(0, -100, 0));
+            tweenPosMenu.animationCurve = easeCurveIn;
 
             TweenAlpha.Begin(GameObject.Find("playerinfo_Blue"), 0.2f, 0);
             TweenAlpha.Begin(GameObject.Find("playerinfo_Red"), 0.2f, 0);
@@ -779,16 +779,16 @@ public partial class MainScript : MonoBehaviour {
 
 
 
-        TweenPosition a = TweenPosition.Begin(GameObject.Find("resumeButton"), 0.4f, new Vector3(0, 537, 0));
-        a.animationCurve = easeCurveOut;
+        TweenPosition tweenPosResume = TweenPosition.Begin(GameObject.Find("resumeButton"), 0.4f, new Vector3(0, 537, 0));
+        tweenPosResume.animationCurve = easeCurveOut;
 
 
-        TweenPosition b = TweenPosition.Begin(GameObject.Find("rematchButton"), 0.4f, new Vector3(0, 638, 0));
-        b.animationCurve = easeCurveOut;
+        TweenPosition tweenPosRematch = TweenPosition.Begin(GameObject.Find("rematchButton"), 0.4f, new Vector3(0, 638, 0));
+        tweenPosRematch.animationCurve = easeCurveOut;
 
 
-        TweenPosition c = TweenPosition.Begin(GameObject.Find("menuButton"), 0.4f, new Vector3(0, 740, 0));
-        c.animationCurve = easeCurveOut;
+        TweenPosition tweenPosMenu = TweenPosition.Begin(GameObject.Find("menuButton"), 0.4f, new Vector3(0, 740, 0));
+        tweenPosMenu.animationCurve = easeCurveOut;
 
         if (_1player && oneButtonMode)
         {
@@ -848,16 +848,16 @@ public partial class MainScript : MonoBehaviour {
 
 
 
-        TweenPosition a = TweenPosition.Begin(GameObject.Find("resumeButton"), 0.4f, new Vector3(0, 537, 0));
-        a.animationCurve = easeCurveOut;
+        TweenPosition tweenPosResume = TweenPosition.Begin(GameObject.Find("resumeButton"), 0.4f, new Vector3(0, 537, 0));
+        tweenPosResume.animationCurve = easeCurveOut;
 
 
-        TweenPosition b = TweenPosition.Begin(GameObject.Find("rematchButton"), 0.4f, new Vector3(0, 638, 0));
-        b.animationCurve = easeCurveOut;
+        TweenPosition tweenPosRematch = TweenPosition.Begin(GameObject.Find("rematchButton"), 0.4f, new Vector3(0, 638, 0));
+        tweenPosRematch.animationCurve = easeCurveOut;
 
 
-        TweenPosition c = TweenPosition.Begin(GameObject.Find("menuButton"), 0.4f, new Vector3(0, 740, 0));
-        c.animationCurve = easeCurveOut;
+        TweenPosition tweenPosMenu = TweenPosition.Begin(GameObject.Find("menuButton"), 0.4f, new Vector3(0, 740, 0));
+        tweenPosMenu.animationCurve = easeCurveOut;
     }
 
 

@@ -206,11 +206,11 @@ getRewardButton.SetActive(false);
     {
     StartCoroutine(canClaimGoldStatusChanger());
     canClaimGold = false;
-    int a ;
-	a = int.Parse(afterrewCount1.GetComponent<UILabel>().text);
+    int rewardGold ;
+	rewardGold = int.Parse(afterrewCount1.GetComponent<UILabel>().text);
 	// Started by name so it can take the amount as an argument. A label that is not an integer
 	// makes int.Parse throw before anything is paid.
-	StartCoroutine("gainGoldAnimAfterTournamentMatch",a);
+	StartCoroutine("gainGoldAnimAfterTournamentMatch",rewardGold);
 	StartCoroutine(succTourAfterLossSec());
 
     }
@@ -222,9 +222,9 @@ getRewardButton.SetActive(false);
     {
     StartCoroutine(canClaimGoldStatusChanger());
     canClaimGold = false;
-    int a ;
-	a = int.Parse(afterrewCount2.GetComponent<UILabel>().text);
-	StartCoroutine("gainGoldAnimAfterTournamentMatch",a);
+    int rewardGold ;
+	rewardGold = int.Parse(afterrewCount2.GetComponent<UILabel>().text);
+	StartCoroutine("gainGoldAnimAfterTournamentMatch",rewardGold);
 	// Uses the same end sequence as the loss paths, so winning the second match also ends the
 	// tournament.
 	StartCoroutine(succTourAfterLossSec());
@@ -239,9 +239,9 @@ getRewardButton.SetActive(false);
     {
     StartCoroutine(canClaimGoldStatusChanger());
     canClaimGold = false;
-    int a ;
-	a = int.Parse(afterrewCount3.GetComponent<UILabel>().text);
-	StartCoroutine("gainGoldAnimAfterTournamentMatch",a);
+    int rewardGold ;
+	rewardGold = int.Parse(afterrewCount3.GetComponent<UILabel>().text);
+	StartCoroutine("gainGoldAnimAfterTournamentMatch",rewardGold);
 	StartCoroutine(succTourAfterLossSec());
 
     }
@@ -309,14 +309,14 @@ getRewardButton.SetActive(false);
 		TweenPosition tweenPostRed = TweenPosition.Begin (GameObject.Find ("RedWins"), 0.4f, new Vector3 (0, 700, 0));
 		tweenPostRed.animationCurve = easeCurveOut;
 
-		TweenPosition tweenPost = TweenPosition.Begin (GameObject.Find ("menuButtonEndGame"), 0.4f, new Vector3 (0, 803, 0));
-		tweenPost.animationCurve = easeCurveOut;
+		TweenPosition tweenPostMenu = TweenPosition.Begin (GameObject.Find ("menuButtonEndGame"), 0.4f, new Vector3 (0, 803, 0));
+		tweenPostMenu.animationCurve = easeCurveOut;
 
-		TweenPosition tweenPost2 = TweenPosition.Begin (GameObject.Find ("rematchButtonEndGame"), 0.4f, new Vector3 (0, 603, 0));
-		tweenPost2.animationCurve = easeCurveOut;
+		TweenPosition tweenPostRematch = TweenPosition.Begin (GameObject.Find ("rematchButtonEndGame"), 0.4f, new Vector3 (0, 603, 0));
+		tweenPostRematch.animationCurve = easeCurveOut;
 
-		TweenPosition tweenPost3 = TweenPosition.Begin (GameObject.Find ("fbShareButtonEndGame"), 0.4f, new Vector3 (0, 701, 0));
-		tweenPost3.animationCurve = easeCurveOut;
+		TweenPosition tweenPostFBshare = TweenPosition.Begin (GameObject.Find ("fbShareButtonEndGame"), 0.4f, new Vector3 (0, 701, 0));
+		tweenPostFBshare.animationCurve = easeCurveOut;
 
 		returnMenuinGame ();
 		backButtonInFunction();
@@ -341,14 +341,14 @@ getRewardButton.SetActive(false);
 		TweenPosition tweenPostRed = TweenPosition.Begin (GameObject.Find ("RedWins"), 0.4f, new Vector3 (0, 700, 0));
 		tweenPostRed.animationCurve = easeCurveOut;
 		
-		TweenPosition tweenPost = TweenPosition.Begin (GameObject.Find ("menuButtonEndGame"), 0.4f, new Vector3 (0, 803, 0));
-		tweenPost.animationCurve = easeCurveOut;
+		TweenPosition tweenPostMenu = TweenPosition.Begin (GameObject.Find ("menuButtonEndGame"), 0.4f, new Vector3 (0, 803, 0));
+		tweenPostMenu.animationCurve = easeCurveOut;
 		
-		TweenPosition tweenPost2 = TweenPosition.Begin (GameObject.Find ("rematchButtonEndGame"), 0.4f, new Vector3 (0, 603, 0));
-		tweenPost2.animationCurve = easeCurveOut;
+		TweenPosition tweenPostRematch = TweenPosition.Begin (GameObject.Find ("rematchButtonEndGame"), 0.4f, new Vector3 (0, 603, 0));
+		tweenPostRematch.animationCurve = easeCurveOut;
 		
-		TweenPosition tweenPost3 = TweenPosition.Begin (GameObject.Find ("fbShareButtonEndGame"), 0.4f, new Vector3 (0, 701, 0));
-		tweenPost3.animationCurve = easeCurveOut;
+		TweenPosition tweenPostFBshare = TweenPosition.Begin (GameObject.Find ("fbShareButtonEndGame"), 0.4f, new Vector3 (0, 701, 0));
+		tweenPostFBshare.animationCurve = easeCurveOut;
 		backButtonInFunction ();
 	}
 

@@ -192,8 +192,8 @@ public partial class MainScript : MonoBehaviour
 		// only when EVERYPLAYFULLCLOSE is not 1.
 		if (replayMode && (PlayerPrefs.GetInt("isMultiplayer_") == 0) && (PlayerPrefs.GetInt("EVERYPLAYFULLCLOSE") != 1))
 		{
-			TweenPosition tweenPosition2 = TweenPosition.Begin(GameObject.Find("replayButton"), 0.6f, new Vector3(0, -250, 0));
-			tweenPosition2.animationCurve = easeCurveIn;
+			TweenPosition tweenPosReplayButton = TweenPosition.Begin(GameObject.Find("replayButton"), 0.6f, new Vector3(0, -250, 0));
+			tweenPosReplayButton.animationCurve = easeCurveIn;
 		}
 
 
@@ -232,9 +232,9 @@ public partial class MainScript : MonoBehaviour
 		blueTeamScore++;
 		totalGoalCount++;
 		PlayerPrefs.SetInt("blueScorePref", blueTeamScore);
-		for (int statusLabel = 0; statusLabel < blueScoreStatusLabel.Length; statusLabel++)
+		for (int i = 0; i < blueScoreStatusLabel.Length; i++)
 		{
-			blueScoreStatusLabel[statusLabel].gameObject.GetComponent<UILabel>().text = blueTeamScore.ToString();
+			blueScoreStatusLabel[i].gameObject.GetComponent<UILabel>().text = blueTeamScore.ToString();
 		}
 		backButtonOutFunction();
 		canClickBack = false;
@@ -259,14 +259,14 @@ public partial class MainScript : MonoBehaviour
 		// to the left on alternate goals.
 		if (replayMode && everyPlayButtonOnRight && (PlayerPrefs.GetInt("isMultiplayer_") == 0) && (PlayerPrefs.GetInt("EVERYPLAYFULLCLOSE") != 1))
 		{
-			TweenPosition tweenPosition2 = TweenPosition.Begin(GameObject.Find("replayButton"), 0.85f, new Vector3(1200, -250, 0));
-			tweenPosition2.animationCurve = easeCurveOut;
+			TweenPosition tweenPosReplayButton = TweenPosition.Begin(GameObject.Find("replayButton"), 0.85f, new Vector3(1200, -250, 0));
+			tweenPosReplayButton.animationCurve = easeCurveOut;
 			everyPlayButtonOnRight = false;
 		}
 		else if (replayMode && !everyPlayButtonOnRight && (PlayerPrefs.GetInt("isMultiplayer_") == 0) && (PlayerPrefs.GetInt("EVERYPLAYFULLCLOSE") != 1))
 		{
-			TweenPosition tweenPosition2 = TweenPosition.Begin(GameObject.Find("replayButton"), 0.85f, new Vector3(-1200, -250, 0));
-			tweenPosition2.animationCurve = easeCurveOut;
+			TweenPosition tweenPosReplayButtonLeft = TweenPosition.Begin(GameObject.Find("replayButton"), 0.85f, new Vector3(-1200, -250, 0));
+			tweenPosReplayButtonLeft.animationCurve = easeCurveOut;
 			everyPlayButtonOnRight = true;
 		}
 

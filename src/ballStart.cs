@@ -66,13 +66,13 @@ public class ballStart : MonoBehaviour {
 				ilkCarpis = false;
 			}
 
-			// Speed multipliers on a car hit: a and c when both wheels are off the ground, b and d
-			// for hard hits on the ground or by a wheel. For example (10, 4) becomes (20, 6.6) on
-			// a hard hit.
-			float a = 1.65f;
-			float b = 2.0f;
-			float c = 1.65f;
-			float d = 1.65f;
+			// Speed multipliers on a car hit: the air-hit ones when both wheels are off the ground,
+			// the hard-hit ones on the ground or by a wheel. For example (10, 4) becomes (20, 6.6)
+			// on a hard hit.
+			float airHitXFactor = 1.65f;
+			float hardHitXFactor = 2.0f;
+			float airHitYFactor = 1.65f;
+			float hardHitYFactor = 1.65f;
 
 			if (gameObject.name == "Top1") {
 
@@ -85,8 +85,8 @@ public class ballStart : MonoBehaviour {
 							// multiplied again on every contact.
 							if (coll.gameObject.GetComponent<CarController2D> ().canApplyForce) {
 								gameObject.GetComponent<Rigidbody2D> ()
-									.velocity = new Vector2 (gameObject.GetComponent<Rigidbody2D> ().velocity.x * a,
-									gameObject.GetComponent<Rigidbody2D>().velocity.y * c);
+									.velocity = new Vector2 (gameObject.GetComponent<Rigidbody2D> ().velocity.x * airHitXFactor,
+									gameObject.GetComponent<Rigidbody2D>().velocity.y * airHitYFactor);
 								coll.gameObject.GetComponent<CarController2D> ().appliedForce ();
 
 							}
@@ -95,8 +95,8 @@ public class ballStart : MonoBehaviour {
 							//sert vuruslar
 							if (coll.gameObject.GetComponent<CarController2D> ().canApplyForce) {
 								gameObject.GetComponent<Rigidbody2D> ()
-									.velocity = new Vector2 (gameObject.GetComponent<Rigidbody2D> ().velocity.x * b,
-									gameObject.GetComponent<Rigidbody2D>().velocity.y * d);
+									.velocity = new Vector2 (gameObject.GetComponent<Rigidbody2D> ().velocity.x * hardHitXFactor,
+									gameObject.GetComponent<Rigidbody2D>().velocity.y * hardHitYFactor);
 								coll.gameObject.GetComponent<CarController2D> ().appliedForce ();
 
 							}
@@ -108,8 +108,8 @@ public class ballStart : MonoBehaviour {
 						parent = coll.gameObject.transform.parent.gameObject.transform.parent.gameObject;
 						if (parent.gameObject.GetComponent<CarController2D> ().canApplyForce) {
 							gameObject.GetComponent<Rigidbody2D> ()
-								.velocity = new Vector2 (gameObject.GetComponent<Rigidbody2D> ().velocity.x * b,
-								gameObject.GetComponent<Rigidbody2D>().velocity.y * d);
+								.velocity = new Vector2 (gameObject.GetComponent<Rigidbody2D> ().velocity.x * hardHitXFactor,
+								gameObject.GetComponent<Rigidbody2D>().velocity.y * hardHitYFactor);
 							parent.gameObject.GetComponent<CarController2D> ().appliedForce ();
 
 						}
@@ -131,27 +131,27 @@ public class ballStart : MonoBehaviour {
 		if (gameObject.activeInHierarchy) {
 
 			if (gameObject.name == "Top1") {
-				Rigidbody2D rr = gameObject.GetComponent<Rigidbody2D> ();
+				Rigidbody2D rb = gameObject.GetComponent<Rigidbody2D> ();
 
 				// Caps upward speed only; downward speed is not capped here. Spin is kept within
 				// ±500.
-				if (rr.velocity.y >= yVelLimit) {
-					rr.velocity = new Vector2 (rr.velocity.x, yVelLimit);
+				if (rb.velocity.y >= yVelLimit) {
+					rb.velocity = new Vector2 (rb.velocity.x, yVelLimit);
 				}
 
-				if (rr.velocity.x >= xVelLimit) {
-					rr.velocity = new Vector2 (xVelLimit, rr.velocity.y);
+				if (rb.velocity.x >= xVelLimit) {
+					rb.velocity = new Vector2 (xVelLimit, rb.velocity.y);
 				}
 
-				if (rr.velocity.x <= -xVelLimit) {
-					rr.velocity = new Vector2 (-xVelLimit, rr.velocity.y);
+				if (rb.velocity.x <= -xVelLimit) {
+					rb.velocity = new Vector2 (-xVelLimit, rb.velocity.y);
 				}
 
-				if (rr.angularVelocity >= 500.0f) {
-					rr.angularVelocity = 500.0f;
+				if (rb.angularVelocity >= 500.0f) {
+					rb.angularVelocity = 500.0f;
 				}
-				if (rr.angularVelocity <= -500.0f) {
-					rr.angularVelocity = -500.0f;
+				if (rb.angularVelocity <= -500.0f) {
+					rb.angularVelocity = -500.0f;
 				}
 			}
 

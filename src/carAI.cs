@@ -97,13 +97,13 @@ public class carAI : MonoBehaviour {
 
     void Update()
     {
-        bool isBlue = false;
+        bool bothCarsPresent = false;
         GameObject car1 = null;
         GameObject car2 = null;
         CarController2D cC1 = null;
         CarController2D cC2 = null;
 
-        // Without both cars nothing is steered; the isBlue flag carries this test.
+        // Without both cars nothing is steered.
         if (m.Car_1 && m.Car_2)
         {
             targetBall = m.activeTop;
@@ -111,15 +111,15 @@ public class carAI : MonoBehaviour {
             car2 = m.Car_2;
             cC1 = car1.gameObject.GetComponent<CarController2D>();
             cC2 = car2.gameObject.GetComponent<CarController2D>();
-            isBlue = true;
+            bothCarsPresent = true;
         }
         else
         {
-            isBlue = false;
+            bothCarsPresent = false;
         }
 
         //AI SYSTEM
-        if (isBlue)
+        if (bothCarsPresent)
         {
 
             if (m._1player && !m._2players)

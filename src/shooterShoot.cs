@@ -19,7 +19,7 @@ public class shooterShoot : MonoBehaviour
     /// Vector4 converts implicitly to Color when assigned to SpriteRenderer.color.
     /// </summary>
     Vector4 whiteColor = new Vector4(1, 1, 1, 1);
-    Vector4 redColor = new Vector4(0.25f, 0.25f, 0.25f, 1);
+    Vector4 deactiveColor = new Vector4(0.25f, 0.25f, 0.25f, 1);
     /// <summary>
     /// 255 / 255 is integer division and gives 1, so this is pure green.
     /// </summary>
@@ -117,13 +117,13 @@ public class shooterShoot : MonoBehaviour
                 if (this.gameObject.name == "shooterLeft")
             {
                 coll.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(thisShoooterBallForceFactor.x, thisShoooterBallForceFactor.y));
-                gameObject.transform.FindChild("shooter_LastikMaviDuz").gameObject.GetComponent<SpriteRenderer>().color = redColor;
+                gameObject.transform.FindChild("shooter_LastikMaviDuz").gameObject.GetComponent<SpriteRenderer>().color = deactiveColor;
                 jumpScaleEffect();
             }
             else
             {
                 coll.gameObject.GetComponent<Rigidbody2D>().AddForce(new Vector2(-thisShoooterBallForceFactor.x, thisShoooterBallForceFactor.y));
-                gameObject.transform.FindChild("shooter_LastikKirmiziDuz").gameObject.GetComponent<SpriteRenderer>().color = redColor;
+                gameObject.transform.FindChild("shooter_LastikKirmiziDuz").gameObject.GetComponent<SpriteRenderer>().color = deactiveColor;
                 jumpScaleEffect();
             }
             
@@ -142,7 +142,7 @@ public class shooterShoot : MonoBehaviour
             {
                 
                     m.Car_1.GetComponent<Rigidbody2D>().AddForce(new Vector2(thisShoooterCarForceFactor.x, thisShoooterCarForceFactor.y));
-                    gameObject.transform.FindChild("shooter_LastikMaviDuz").gameObject.GetComponent<SpriteRenderer>().color = redColor;
+                    gameObject.transform.FindChild("shooter_LastikMaviDuz").gameObject.GetComponent<SpriteRenderer>().color = deactiveColor;
                     jumpScaleEffect();
                     m.Car_1.GetComponent<CarController2D>().resetJump();
                 }
@@ -150,7 +150,7 @@ public class shooterShoot : MonoBehaviour
             {
 
                     m.Car_1.GetComponent<Rigidbody2D>().AddForce(new Vector2(-thisShoooterCarForceFactor.x, thisShoooterCarForceFactor.y));
-                    gameObject.transform.FindChild("shooter_LastikKirmiziDuz").gameObject.GetComponent<SpriteRenderer>().color = redColor;
+                    gameObject.transform.FindChild("shooter_LastikKirmiziDuz").gameObject.GetComponent<SpriteRenderer>().color = deactiveColor;
                     jumpScaleEffect();
                     m.Car_1.GetComponent<CarController2D>().resetJump();
                 }
@@ -167,7 +167,7 @@ public class shooterShoot : MonoBehaviour
             {
                
                     m.Car_2.GetComponent<Rigidbody2D>().AddForce(new Vector2(thisShoooterCarForceFactor.x, thisShoooterCarForceFactor.y));
-                    gameObject.transform.FindChild("shooter_LastikMaviDuz").gameObject.GetComponent<SpriteRenderer>().color = redColor;
+                    gameObject.transform.FindChild("shooter_LastikMaviDuz").gameObject.GetComponent<SpriteRenderer>().color = deactiveColor;
                     jumpScaleEffect();
                     m.Car_2.GetComponent<CarController2D>().resetJump();
                 }
@@ -175,7 +175,7 @@ public class shooterShoot : MonoBehaviour
             {
                 
                     m.Car_2.GetComponent<Rigidbody2D>().AddForce(new Vector2(-thisShoooterCarForceFactor.x, thisShoooterCarForceFactor.y));
-                    gameObject.transform.FindChild("shooter_LastikKirmiziDuz").gameObject.GetComponent<SpriteRenderer>().color = redColor;
+                    gameObject.transform.FindChild("shooter_LastikKirmiziDuz").gameObject.GetComponent<SpriteRenderer>().color = deactiveColor;
                     jumpScaleEffect();
                     m.Car_2.GetComponent<CarController2D>().resetJump();
                 }
