@@ -29,7 +29,7 @@ public class ApiClass_ : MonoBehaviour {
 	// The player's online points, as the server gave them last.
 	public int myCurrentlyScore;
 
-	const int opponentSlots = 50;
+	public const int opponentSlots = 50;
 	const int leaderBoardRows = 10;
 
 	// The online match being played ("" when none), and the last one reported, for a rematch.

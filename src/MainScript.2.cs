@@ -164,9 +164,8 @@ public partial class MainScript : MonoBehaviour {
         GameObject.Find("playerinfo_Red").gameObject.GetComponent<UILabel>().text = "";
         GameObject.Find("playerinfo_Blue").gameObject.GetComponent<UILabel>().text = "";
 
-        // Clears slots 0..49 of the opponent arrays on the Online object. The arrays must hold at
-        // least 50 entries.
-        for (var a = 0; a < 50; a++) {
+        // Clears every slot of the opponent arrays on the Online object.
+        for (var a = 0; a < ApiClass_.opponentSlots; a++) {
             GameObject.Find("Online").GetComponent<ApiClass_>().opponentName[a] = "";
             GameObject.Find("Online").GetComponent<ApiClass_>().opponentId[a] = "";
             GameObject.Find("Online").GetComponent<ApiClass_>().opponentScores[a] = "";
