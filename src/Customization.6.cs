@@ -7,7 +7,7 @@ public partial class Customization : MonoBehaviour {
 	/// so the chosen panel can be restored.
 	/// </summary>
 	public void blueguard () {
-		// Runs first, so whatever it changes is overwritten by the panel settings below.
+		// Runs first, so a locked working choice is reverted before the tab is shown.
 		formakontrol ();
 		bluepivotChangeArrows.SetActive(false);
 		blueguardChangeArrows.SetActive(true);
@@ -28,7 +28,7 @@ public partial class Customization : MonoBehaviour {
 
 	public void redpivot () {
 		formakontrol ();
-		// Only this method swaps the pivot dummies; the guard handlers leave them as they were.
+		// Only the pivot tabs swap the pivot dummies; the guard handlers leave them as they were.
 		dummybluepivot.SetActive(false);
 		dummyredpivot.SetActive(true);
 		bluepivotChangeArrows.SetActive(false);

@@ -72,10 +72,8 @@ public partial class MainScript : MonoBehaviour {
 				// lose 1
 				if (PlayerPrefs.GetInt ("whichTournament")==1) 
 				{
-					// Each consolation amount is one tenth of that tier's champion prize set
-					// above. For example, tier 1 gives 250 to the champion and 25 here, and tier 3
-					// gives 1500 and 200 does not follow that rule, so each tier's values must be
-					// edited separately.
+					// Tiers 1 and 2 pay one tenth of the champion prize set above (25, 60); tier
+					// 3 pays 200, not 150, so each tier's values must be edited separately.
 					getRewardText_afterEndTournamentFirstLoss.GetComponent<UILabel>().text="25";
 					getRewardText.GetComponent<UILabel>().text="25";
 				} 

@@ -7,7 +7,7 @@ public partial class MainScript : MonoBehaviour
 {
 
 	/// <summary>
-	/// Blinks every light-cheer object six times, 0.1s on and 0.1s off, about 1.2s of scaled time
+	/// Blinks every light-cheer object six times, 0.1s on and 0.1s off, about 1.1s of scaled time
 	/// in total. All the objects end inactive.
 	/// </summary>
 	IEnumerator goalCheerNum()
@@ -200,8 +200,8 @@ public partial class MainScript : MonoBehaviour
 
 
 		// The branches check blueTeamScore + 1 because the score is incremented only after these
-		// sounds play. In non-endless play with goalThreshold 5, a goal made at 4 points takes the
-		// second branch and plays the MacBitti sound.
+		// sounds play. In non-endless play, where Update sets goalThreshold to 3, a goal made at 2
+		// points takes the second branch and plays the MacBitti sound.
 		if (!endlessMode && blueTeamScore + 1 != goalThreshold)
 		{
 		GameObject.Find("effectSourceBall").gameObject.GetComponent<effectControllerBall>().PlayBasket();
